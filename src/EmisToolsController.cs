@@ -98,7 +98,7 @@ namespace WebApplication1.Controllers
                 }
                 Response.ClearContent();
                 Response.ClearHeaders();
-                Response.AppendHeader("content-disposition", "attachment; filename=SA-SAMS 23.3.0.zip");
+                Response.AppendHeader("content-disposition", "attachment; filename=\"SA-SAMS 23.3.0.zip\"");
                 zip.Save(ms);
             }
             ms.Position = 0;
