@@ -29,10 +29,9 @@ namespace WebApplication1.Controllers
                 string[] filenames = Directory.GetFiles(path);
                 foreach (var filename in filenames)
                 {
-                    var file = filename;
                     // Every file lands under "Files" by its bare name, so the archive never
                     // carries server paths.
-                    zip.AddFile(file, "Files");
+                    zip.AddFile(filename, "Files");
                 }
                 // Headers are cleared before the attachment header is added, so only one
                 // content-disposition reaches the browser and it keeps the fixed file name.
@@ -66,8 +65,7 @@ namespace WebApplication1.Controllers
                 string[] filenames = Directory.GetFiles(path);
                 foreach (var filename in filenames)
                 {
-                    var file = filename;
-                    zip.AddFile(file, "Files");
+                    zip.AddFile(filename, "Files");
                 }
                 Response.ClearContent();
                 Response.ClearHeaders();
@@ -93,8 +91,7 @@ namespace WebApplication1.Controllers
                 string[] filenames = Directory.GetFiles(path);
                 foreach (var filename in filenames)
                 {
-                    var file = filename;
-                    zip.AddFile(file, "Files");
+                    zip.AddFile(filename, "Files");
                 }
                 Response.ClearContent();
                 Response.ClearHeaders();
